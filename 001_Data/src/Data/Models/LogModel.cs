@@ -1,0 +1,40 @@
+using System;
+
+namespace BELTELIO.Data.Models
+{
+    public enum LogType
+    {
+        Unknown = 0,
+        Error = 1,
+        Information = 4,
+        Success = 8,
+        Failure = 16,
+    }
+
+    public class LogModel
+    {
+        public int LogPK { get; set; }
+        public int AccountFK { get; set; }
+        public string AccountDescription { get; set; }
+        public DateTime? AddedOn { get; set; }
+        public LogType LogType { get; set; }
+        public string Results { get; set; }
+
+        public static LogType GetLogType(short? logType)
+        {
+            switch (logType ?? -1)
+            {
+                case 1:
+                    return LogType.Error;
+                case 4:
+                    return LogType.Information;
+                case 8:
+                    return LogType.Success;
+                case 16:
+                    return LogType.Failure;
+            }
+
+            return LogType.Unknown;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace BELTELIO.Service
+{
+    public enum TestStatus
+    {
+        Cancelled,
+        Failed,
+        Passed,
+        Running
+    }
+}
