@@ -1,4 +1,3 @@
-using BELTELIO.Common.Enums;
 using FluentMigrator;
 
 namespace BELTELIO.Migration.v2_02

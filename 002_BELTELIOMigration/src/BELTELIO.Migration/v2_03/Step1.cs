@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using BELTELIO.Common.Enums;
 using FluentMigrator;
 
 namespace BELTELIO.Migration.v2_03

@@ -1,15 +1,12 @@
 using System;
 using System.Configuration;
-using System.Data.SqlClient;
-using System.Data.SqlServerCe;
+using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
 using BELTELIO.Common;
 using FluentMigrator.Runner;
-using FluentMigrator.Runner.Announcers;
-using FluentMigrator.Runner.Initialization;
-using FluentMigrator.Runner.Processors;
-using FluentMigrator.Runner.Processors.SqlServer;
+using FluentMigrator.Runner.Processors.SQLite;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace BELTELIO.Migration
 {
@@ -20,17 +17,20 @@ namespace BELTELIO.Migration
 		public static void CompactDatabase(string connectionName)
 		{
 			var sourceConnectionStringSettings = ConfigurationManager.ConnectionStrings[connectionName];
-			var sourceSqlConnectionStringBuilder = new SqlConnectionStringBuilder
+			var sourceSqlConnectionStringBuilder = new SQLiteConnectionStringBuilder
 			{ ConnectionString = sourceConnectionStringSettings.ConnectionString };
 			string databaseFilePath = sourceSqlConnectionStringBuilder.DataSource.Replace("|DataDirectory|",
 				AssemblyInfoHelper.CommonDataPath);
-			string backupDatabaseFilePath = sourceConnectionStringSettings.ConnectionString.Replace(".sdf",
-				".sdf.tmp");
 			string tempFilePath = databaseFilePath + ".tmp";
 			if (File.Exists(tempFilePath)) File.Delete(tempFilePath);
-			using (var sqlCeEngine = new SqlCeEngine(sourceConnectionStringSettings.ConnectionString))
+			using (var connection = new SQLiteConnection(sourceConnectionStringSettings.ConnectionString))
 			{
-				sqlCeEngine.Compact(backupDatabaseFilePath);
+				connection.Open();
+				using (var command = new SQLiteCommand("VACUUM INTO @path", connection))
+				{
+					command.Parameters.AddWithValue("@path", tempFilePath);
+					command.ExecuteNonQuery();
+				}
 			}
 			File.Delete(databaseFilePath);
 			File.Move(tempFilePath, databaseFilePath);
@@ -39,35 +39,31 @@ namespace BELTELIO.Migration
 		public static void CreateDatabase(string connectionName)
 		{
 			var connectionStringSettings = ConfigurationManager.ConnectionStrings[connectionName];
-			var sqlConnectionStringBuilder = new SqlConnectionStringBuilder
+			var sqlConnectionStringBuilder = new SQLiteConnectionStringBuilder
 			{ ConnectionString = connectionStringSettings.ConnectionString };
 			string databaseFilePath = sqlConnectionStringBuilder.DataSource.Replace("|DataDirectory|",
 				AssemblyInfoHelper.CommonDataPath);
 			if (File.Exists(databaseFilePath)) return;
-			using (var sqlCeEngine = new SqlCeEngine(connectionStringSettings.ConnectionString))
-			{
-				sqlCeEngine.CreateDatabase();
-			}
+			SQLiteConnection.CreateFile(databaseFilePath);
 		}
 
 		public static void MigrateUp(string connectionName)
 		{
 			var connectionStringSettings = ConfigurationManager.ConnectionStrings[connectionName];
-			var sqlConnectionStringBuilder = new SqlConnectionStringBuilder();
-			sqlConnectionStringBuilder.ConnectionString = connectionStringSettings.ConnectionString;
-			var announcer = new TextWriterAnnouncer(s => { })
-			{ ShowSql = true };
 			var assembly = Assembly.GetExecutingAssembly();
-			var runnerContext = new RunnerContext(announcer);
-			var options = new ProcessorOptions
+			var serviceProvider = new ServiceCollection()
+				.AddFluentMigratorCore()
+				.ConfigureRunner(rb => rb
+					.AddSQLite(compatibilityMode: FluentMigrator.Runner.CompatibilityMode.LOOSE)
+					.WithGlobalConnectionString(connectionStringSettings.ConnectionString)
+					.ScanIn(assembly).For.Migrations().For.EmbeddedResources())
+				.BuildServiceProvider(false);
+			using (serviceProvider)
+			using (var scope = serviceProvider.CreateScope())
 			{
-				PreviewOnly = false, // set to true to not change the database
-				Timeout = 60 // 60sec is a good default
-			};
-			var factory = new SqlServerCeProcessorFactory();
-			var processor = factory.Create(connectionStringSettings.ConnectionString, announcer, options);
-			var runner = new MigrationRunner(assembly, runnerContext, processor);
-			runner.MigrateUp(true);
+				var runner = scope.ServiceProvider.GetRequiredService<IMigrationRunner>();
+				runner.MigrateUp();
+			}
 		}
 
 		#endregion Methods 

@@ -1,0 +1,1 @@
+DELETE FROM BackupType WHERE ApiOperation = 'Sql2014';

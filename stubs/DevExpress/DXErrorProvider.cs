@@ -1,0 +1,46 @@
+// Stand-in for DevExpress DXErrorProvider, written for this project on plain WinForms (an ErrorProvider);
+// holds only the members the manager uses. An editor's error is cleared as soon as its value changes.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public class DXErrorProvider : Component, ISupportInitialize
+    {
+        readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+        readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
+
+        public DXErrorProvider(IContainer container) { container.Add(this); }
+
+        public ContainerControl ContainerControl { get { return provider.ContainerControl; } set { provider.ContainerControl = value; } }
+
+        public object DataSource { get; set; }
+
+        public bool HasErrors { get { return errors.Values.Any(e => !string.IsNullOrEmpty(e)); } }
+
+        public string GetError(Control control)
+        {
+            string text;
+            return errors.TryGetValue(control, out text) ? text : "";
+        }
+
+        public void SetError(Control control, string errorText)
+        {
+            var edit = control as BaseEdit;
+            if (edit != null && !errors.ContainsKey(control)) edit.EditValueChanged += (s, e) => SetError(control, "");
+            errors[control] = errorText ?? "";
+            provider.SetError(control, errorText ?? "");
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) provider.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
