@@ -186,6 +186,7 @@ namespace DevExpress.XtraBars
                 strip.Dock = bottom ? DockStyle.Bottom : DockStyle.Top;
                 if (!(strip is StatusStrip)) strip.GripStyle = ToolStripGripStyle.Hidden;
                 bar.LinksPersistInfo.AddLinks(strip.Items, strip is MenuStrip, this);
+                if (strip.Items.Count == 0) { strip.AutoSize = false; strip.Height = 22; }
                 var dock = DockFor(strip.Dock);
                 dock.Controls.Add(strip);
                 strip.SizeChanged += (s, e) => dock.Fit();

@@ -145,7 +145,8 @@ namespace DiscountASPApi
                 string key, database;
                 parameters.TryGetValue("key", out key);
                 parameters.TryGetValue("databaseName", out database);
-                log += " " + operation + (database != null ? " db=" + database : "");
+                log += " " + operation + (key == null ? "" : Keys.Contains(key) ? " key=valid" : " key=INVALID")
+                       + (database != null ? " db=" + database : "");
 
                 byte[] response = Respond(operation, call, key, database);
                 Send(context.Response, 200, "text/xml; charset=utf-8", response);

@@ -23,7 +23,10 @@ namespace BELTELIO.Tests
         public static void Reset()
         {
             AppDomain.CurrentDomain.SetData("DataDirectory", AssemblyInfoHelper.CommonDataPath);
-            File.Delete(FilePath);
+            foreach (var suffix in new[] { "", "-wal", "-shm" })
+            {
+                File.Delete(FilePath + suffix);
+            }
             DbManager.CreateDatabase(ConnectionName);
             DbManager.MigrateUp(ConnectionName);
         }

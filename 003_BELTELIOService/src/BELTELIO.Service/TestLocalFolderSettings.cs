@@ -1,11 +1,7 @@
 using System;
 using System.ComponentModel;
 using BELTELIO.Data.Models;
-using BELTELIO.Common.Enumerations;
-using BELTELIO.Common.Extensions;
-using BELTELIO.Data.Controllers;
 using System.Net.Mail;
-using BELTELIO.Service.Interfaces;
 using System.IO;
 
 namespace BELTELIO.Service

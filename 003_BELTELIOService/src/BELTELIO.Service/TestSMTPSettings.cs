@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using BELTELIO.Data.Models;
-using BELTELIO.Common.Enumerations;
 using System.Net;
 using System.Net.Mail;
 
