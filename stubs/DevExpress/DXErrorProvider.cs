@@ -14,11 +14,11 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public DXErrorProvider(IContainer container) { container.Add(this); }
 
-        public ContainerControl ContainerControl { get { return provider.ContainerControl; } set { provider.ContainerControl = value; } }
+        public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
 
         public object DataSource { get; set; }
 
-        public bool HasErrors { get { return errors.Values.Any(e => !string.IsNullOrEmpty(e)); } }
+        public bool HasErrors => errors.Values.Any(e => !string.IsNullOrEmpty(e));
 
         public string GetError(Control control)
         {

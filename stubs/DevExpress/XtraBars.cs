@@ -91,7 +91,7 @@ namespace DevExpress.XtraBars
 
         public bool Enabled
         {
-            get { return enabled; }
+            get => enabled;
             set { enabled = value; links.ForEach(UpdateLink); }
         }
 

@@ -14,7 +14,7 @@ namespace DevExpress.XtraEditors.Repository
         internal BaseEdit Owner;
         bool readOnly;
 
-        public bool ReadOnly { get { return readOnly; } set { Set(ref readOnly, value); } }
+        public bool ReadOnly { get => readOnly; set => Set(ref readOnly, value); }
 
         protected void Set<T>(ref T field, T value)
         {
@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         int maxLength;
 
-        public int MaxLength { get { return maxLength; } set { Set(ref maxLength, value); } }
+        public int MaxLength { get => maxLength; set => Set(ref maxLength, value); }
         public MaskProperties Mask { get; } = new MaskProperties();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
@@ -48,8 +48,8 @@ namespace DevExpress.XtraEditors.Repository
         decimal minValue, maxValue;
 
         public bool IsFloatValue { get; set; } = true;
-        public decimal MinValue { get { return minValue; } set { Set(ref minValue, value); } }
-        public decimal MaxValue { get { return maxValue; } set { Set(ref maxValue, value); } }
+        public decimal MinValue { get => minValue; set => Set(ref minValue, value); }
+        public decimal MaxValue { get => maxValue; set => Set(ref maxValue, value); }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
     }
 
@@ -63,7 +63,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         string caption = "";
 
-        public string Caption { get { return caption; } set { Set(ref caption, value); } }
+        public string Caption { get => caption; set => Set(ref caption, value); }
         public StyleIndeterminate NullStyle { get; set; }
     }
 
@@ -72,9 +72,9 @@ namespace DevExpress.XtraEditors.Repository
         object dataSource;
         string displayMember = "", valueMember = "";
 
-        public object DataSource { get { return dataSource; } set { Set(ref dataSource, value); } }
-        public string DisplayMember { get { return displayMember; } set { Set(ref displayMember, value); } }
-        public string ValueMember { get { return valueMember; } set { Set(ref valueMember, value); } }
+        public object DataSource { get => dataSource; set => Set(ref dataSource, value); }
+        public string DisplayMember { get => displayMember; set => Set(ref displayMember, value); }
+        public string ValueMember { get => valueMember; set => Set(ref valueMember, value); }
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public BestFitMode BestFitMode { get; set; }
         public SearchMode SearchMode { get; set; }

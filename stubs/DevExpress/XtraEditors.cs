@@ -50,14 +50,14 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
-        public RepositoryItem Properties { get { return properties; } }
+        public RepositoryItem Properties => properties;
 
         [Bindable(true)]
-        public object EditValue { get { return editValue; } set { SetEditValue(value, false); } }
+        public object EditValue { get => editValue; set => SetEditValue(value, false); }
 
         public string ToolTip
         {
-            get { return toolTip; }
+            get => toolTip;
             set
             {
                 toolTip = value;
@@ -69,7 +69,7 @@ namespace DevExpress.XtraEditors
         public void DoValidate()
         {
             ShowValue();
-            foreach (Binding b in DataBindings) b.WriteValue();
+            foreach (Binding b in DataBindings) WriteBack(b);
         }
 
         protected abstract RepositoryItem CreateProperties();
@@ -78,7 +78,7 @@ namespace DevExpress.XtraEditors
 
         protected abstract void ShowValue();
 
-        protected virtual object Normalize(object value) { return value is DBNull ? null : value; }
+        protected virtual object Normalize(object value) => value is DBNull ? null : value;
 
         protected virtual void OnEditValueChanged(EventArgs e)
         {
@@ -92,17 +92,42 @@ namespace DevExpress.XtraEditors
             editValue = value;
             if (!typed) ShowValue();
             foreach (Binding b in DataBindings)
-                if ((b.PropertyName == "EditValue" || b.PropertyName == "Checked") && !Same(SourceValue(b), value))
-                    b.WriteValue();
+            {
+                object row;
+                var p = Target(b, out row);
+                if (p != null && !Same(p.GetValue(row), value)) WriteBack(b);
+            }
             OnEditValueChanged(EventArgs.Empty);
         }
 
-        static object SourceValue(Binding b)
+        // The bound property of an "EditValue"/"Checked" binding, on the binding's current row.
+        static PropertyDescriptor Target(Binding b, out object row)
         {
             var m = b.BindingManagerBase;
-            object row = m == null || m.Count == 0 ? null : m.Current;
-            var p = row == null ? null : TypeDescriptor.GetProperties(row).Find(b.BindingMemberInfo.BindingField, true);
-            return p == null ? null : p.GetValue(row);
+            row = m != null ? (m.Count > 0 ? m.Current : null) : b.DataSource is IList || b.DataSource is IListSource ? null : b.DataSource;
+            if (row == null || (b.PropertyName != "EditValue" && b.PropertyName != "Checked")) return null;
+            return TypeDescriptor.GetProperties(row).Find(b.BindingMemberInfo.BindingField, true);
+        }
+
+        // Writes EditValue, converted to the property's type, to the bound property (Mono's Binding.WriteValue
+        // turns null into DBNull); a value that does not convert leaves the property as it is.
+        void WriteBack(Binding b)
+        {
+            object row, value = editValue;
+            var p = Target(b, out row);
+            if (p == null || p.IsReadOnly) return;
+            var type = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            if (value == null ? type == p.PropertyType && type.IsValueType : !type.IsInstanceOfType(value))
+            {
+                try
+                {
+                    value = value is IConvertible && !type.IsEnum && typeof(IConvertible).IsAssignableFrom(type)
+                        ? Convert.ChangeType(value, type, CultureInfo.CurrentCulture)
+                        : TypeDescriptor.GetConverter(type).ConvertFrom(null, CultureInfo.CurrentCulture, value);
+                }
+                catch (Exception) { return; }
+            }
+            p.SetValue(row, value);
         }
 
         internal static bool Same(object a, object b)
@@ -133,11 +158,11 @@ namespace DevExpress.XtraEditors
             Size = new Size(100, 20);
         }
 
-        public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
+        public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
 
-        public override string Text { get { return Box.Text; } set { Box.Text = value; } }
+        public override string Text { get => Box.Text; set => Box.Text = value; }
 
-        protected override RepositoryItem CreateProperties() { return new RepositoryItemTextEdit(); }
+        protected override RepositoryItem CreateProperties() => new RepositoryItemTextEdit();
 
         internal override void PropertiesChanged()
         {
@@ -173,9 +198,9 @@ namespace DevExpress.XtraEditors
             Controls.Add(spin);
         }
 
-        public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
 
-        protected override RepositoryItem CreateProperties() { return new RepositoryItemSpinEdit(); }
+        protected override RepositoryItem CreateProperties() => new RepositoryItemSpinEdit();
 
         protected override object Normalize(object value)
         {
@@ -216,9 +241,9 @@ namespace DevExpress.XtraEditors
             Controls.Add(drop);
         }
 
-        public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+        public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
 
-        protected override RepositoryItem CreateProperties() { return new RepositoryItemDateEdit(); }
+        protected override RepositoryItem CreateProperties() => new RepositoryItemDateEdit();
 
         protected override object Normalize(object value)
         {
@@ -268,12 +293,12 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler CheckedChanged;
 
-        public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
+        public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
 
         [Bindable(true)]
-        public bool Checked { get { return box.Checked; } set { EditValue = value; } }
+        public bool Checked { get => box.Checked; set => EditValue = value; }
 
-        protected override RepositoryItem CreateProperties() { return new RepositoryItemCheckEdit(); }
+        protected override RepositoryItem CreateProperties() => new RepositoryItemCheckEdit();
 
         internal override void PropertiesChanged()
         {
@@ -305,7 +330,6 @@ namespace DevExpress.XtraEditors
     {
         readonly ComboBox box = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
         readonly List<object> values = new List<object>();
-        IBindingList source;
 
         public LookUpEdit()
         {
@@ -317,24 +341,14 @@ namespace DevExpress.XtraEditors
             Size = new Size(100, 20);
         }
 
-        public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
+        public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
 
-        protected override RepositoryItem CreateProperties() { return new RepositoryItemLookUpEdit(); }
+        protected override RepositoryItem CreateProperties() => new RepositoryItemLookUpEdit();
 
         internal override void PropertiesChanged()
         {
-            if (source != null) source.ListChanged -= OnListChanged;
-            source = Properties.DataSource as IBindingList;
-            if (source != null) source.ListChanged += OnListChanged;
-            box.Enabled = !Properties.ReadOnly;
-            Reload();
-        }
-
-        void OnListChanged(object sender, ListChangedEventArgs e) { Reload(); }
-
-        void Reload()
-        {
             var p = Properties;
+            box.Enabled = !p.ReadOnly;
             Showing = true;
             box.Items.Clear();
             values.Clear();

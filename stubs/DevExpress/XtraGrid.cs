@@ -41,17 +41,17 @@ namespace DevExpress.XtraGrid
             Controls.Add(Grid);
         }
 
-        GridView View { get { return mainView as GridView; } }
+        GridView View => mainView as GridView;
 
         public BaseView MainView
         {
-            get { return mainView; }
+            get => mainView;
             set { mainView = value; if (value != null) value.GridControl = this; }
         }
 
         public object DataSource
         {
-            get { return dataSource; }
+            get => dataSource;
             set { dataSource = value; if (View != null) View.Rebind(); }
         }
 
@@ -126,7 +126,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         int focused = GridControl.InvalidRowHandle;
         bool syncing;
-        IBindingList boundList;
 
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -144,12 +143,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public override int RowCount { get { return List == null ? 0 : List.Count; } }
+        public override int RowCount => List == null ? 0 : List.Count;
 
         public int FocusedRowHandle
         {
-            get { return focused; }
-            set { SetFocus(value >= 0 && value < RowCount ? value : GridControl.InvalidRowHandle, true); }
+            get => focused;
+            set => SetFocus(value >= 0 && value < RowCount ? value : GridControl.InvalidRowHandle, true);
         }
 
         public object GetRow(int rowHandle)
@@ -180,9 +179,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void Rebind()
         {
-            if (boundList != null) boundList.ListChanged -= OnListChanged;
-            boundList = List as IBindingList;
-            if (boundList != null) boundList.ListChanged += OnListChanged;
             BuildColumns();
             syncing = true;
             try { GridControl.Grid.DataSource = GridControl.DataSource; }
@@ -190,12 +186,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             int prev = focused;
             focused = GridControl.InvalidRowHandle;
             SetFocus(RowCount > 0 ? 0 : GridControl.InvalidRowHandle, true, prev);
-        }
-
-        void OnListChanged(object sender, ListChangedEventArgs e)
-        {
-            int row = RowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(focused, RowCount - 1));
-            if (row != focused) SetFocus(row, true);
         }
 
         internal void SyncFromGrid()
