@@ -32,7 +32,8 @@ namespace BELTELIO.Migration
 					command.ExecuteNonQuery();
 				}
 			}
-			File.Delete(databaseFilePath);
+			// The write-ahead log and its index belong to the file that is replaced.
+			foreach (var suffix in new[] { "", "-wal", "-shm" }) File.Delete(databaseFilePath + suffix);
 			File.Move(tempFilePath, databaseFilePath);
 		}
 
