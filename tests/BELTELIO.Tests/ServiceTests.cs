@@ -154,7 +154,7 @@ namespace BELTELIO.Tests
         {
             var account = _servers.SaveAccount(_servers.NewAccount("Scheduled"));
             var lockFile = Path.Combine(_servers.Root, "service.lock");
-            var info = new ProcessStartInfo("mono-service", string.Format("-l:\"{0}\" \"{1}\"", lockFile, Servers.InBin("beltelio.service.exe")))
+            var info = new ProcessStartInfo("mono-service", string.Format("--no-daemon -l:\"{0}\" \"{1}\"", lockFile, Servers.InBin("beltelio.service.exe")))
             {
                 WorkingDirectory = Servers.InBin(""),
                 UseShellExecute = false,
