@@ -150,7 +150,7 @@ namespace BELTELIO.Tests
         }
 
         [Fact]
-        public void MonoService_RunsADueAccountAndStopsOnTerm()
+        public void MonoService_RunsADueAccount_PausesContinuesAndStops()
         {
             var account = _servers.SaveAccount(_servers.NewAccount("Scheduled"));
             var lockFile = Path.Combine(_servers.Root, "service.lock");
@@ -159,6 +159,16 @@ namespace BELTELIO.Tests
                 WorkingDirectory = Servers.InBin(""),
                 UseShellExecute = false,
             };
+            Func<string[]> results = () => GetLogs(account.AccountPK).Reverse().Select(l => l.Results.Split('\r', '\n')[0]).ToArray();
+            Action<string, string> signal = (name, expected) =>
+            {
+                Process.Start("kill", name + " " + File.ReadAllText(lockFile).Trim()).WaitForExit();
+                var deadline = DateTime.Now.AddSeconds(30);
+                while (!results().Contains(expected) && DateTime.Now < deadline)
+                {
+                    Thread.Sleep(200);
+                }
+            };
             using (var service = Process.Start(info))
             {
                 var deadline = DateTime.Now.AddSeconds(90);
@@ -166,12 +176,15 @@ namespace BELTELIO.Tests
                 {
                     Thread.Sleep(1000);
                 }
-                Process.Start("kill", "-TERM " + File.ReadAllText(lockFile).Trim()).WaitForExit();
+                signal("-USR1", "Pausing Scheduled...Success!");
+                signal("-USR2", "Continuing Scheduled...Success!");
+                signal("-TERM", "Stopping Scheduled...Success!");
                 Assert.True(service.WaitForExit(30000), "the service did not stop");
             }
 
-            var results = GetLogs(account.AccountPK).Reverse().Select(l => l.Results.Split('\r', '\n')[0]).ToArray();
-            Assert.Equal(new[] { "Validating Scheduled...Success!", "Starting Scheduled...Success!", "Processing Scheduled...", "Stopping Scheduled...Success!" }, results);
+            var logged = results();
+            Assert.Equal(new[] { "Validating Scheduled...Success!", "Starting Scheduled...Success!", "Processing Scheduled...", "Pausing Scheduled...Success!", "Continuing Scheduled...Success!" }, logged.Take(5));
+            Assert.Equal("Stopping Scheduled...Success!", logged.Last());
             Assert.Single(Directory.GetFiles(_servers.LocalFolder));
         }
     }

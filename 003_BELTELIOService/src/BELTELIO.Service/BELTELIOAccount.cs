@@ -152,6 +152,7 @@ namespace BELTELIO.Service
             {
                 _thread.Abort();
                 _thread.Join();
+                _thread = null;
             }
             _eventLogger.LogEvent(String.Format("{0}Success!", t1), EventLogEntryType.Information);
         }
