@@ -73,6 +73,28 @@ namespace BELTELIO.Tests
         }
 
         [Fact]
+        public void Start_CreatesAndMigratesTheDatabase()
+        {
+            foreach (var suffix in new[] { "", "-wal", "-shm" })
+            {
+                File.Delete(TestDatabase.FilePath + suffix);
+            }
+            var info = new System.Diagnostics.ProcessStartInfo("mono", "BELTELIO.UI.exe") { WorkingDirectory = Servers.InBin(""), UseShellExecute = false };
+            using (var manager = System.Diagnostics.Process.Start(info))
+            {
+                try
+                {
+                    Assert.True(WaitFor(() => File.Exists(TestDatabase.FilePath) && new BackupTypeBusinessObject().GetAllBackupTypes().Count() == 6, 60));
+                    Assert.False(manager.HasExited);
+                }
+                finally
+                {
+                    manager.Kill();
+                }
+            }
+        }
+
+        [Fact]
         public void AccountList_ShowsTheAccountsWithTheirStatus()
         {
             var list = ShowAccountList();

@@ -150,6 +150,17 @@ namespace BELTELIO.Tests
         }
 
         [Fact]
+        public void ServiceControl_PrintsTheErrorAndEnds()
+        {
+            int exitCode;
+            var output = Servers.RunService("--start", out exitCode);
+
+            // Mono has no service control manager; on Windows this starts the service.
+            Assert.Equal(1, exitCode);
+            Assert.Contains("Error: The method or operation is not implemented.", output);
+        }
+
+        [Fact]
         public void MonoService_RunsADueAccount_PausesContinuesAndStops()
         {
             var account = _servers.SaveAccount(_servers.NewAccount("Scheduled"));
