@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using BELTELIO.Common;
 using FluentMigrator.Runner;
-using FluentMigrator.Runner.Processors.SQLite;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace BELTELIO.Migration
