@@ -84,7 +84,19 @@ namespace BELTELIO.Tests
             {
                 try
                 {
-                    Assert.True(WaitFor(() => File.Exists(TestDatabase.FilePath) && new BackupTypeBusinessObject().GetAllBackupTypes().Count() == 6, 60));
+                    Assert.True(WaitFor(() => File.Exists(TestDatabase.FilePath) && new FileInfo(TestDatabase.FilePath).Length > 0, 60));
+                    // The tables are there once the migrations have run.
+                    Assert.True(WaitFor(() =>
+                    {
+                        try
+                        {
+                            return new BackupTypeBusinessObject().GetAllBackupTypes().Count() == 6;
+                        }
+                        catch (System.Data.Entity.Core.EntityException)
+                        {
+                            return false;
+                        }
+                    }, 60));
                     Assert.False(manager.HasExited);
                 }
                 finally

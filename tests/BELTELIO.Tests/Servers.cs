@@ -136,6 +136,10 @@ namespace BELTELIO.Tests
 
         private Process Start(bool mailServer, string fileName, string arguments, int port)
         {
+            if (Listening(port))
+            {
+                throw new InvalidOperationException(string.Format("Port {0} is in use: the tests start their own servers", port));
+            }
             var process = Process.Start(new ProcessStartInfo(fileName, arguments)
             {
                 UseShellExecute = false,
@@ -149,19 +153,28 @@ namespace BELTELIO.Tests
 
             for (var i = 0; i < 100; i++)
             {
-                try
+                if (Listening(port))
                 {
-                    using (new TcpClient("127.0.0.1", port))
-                    {
-                        return process;
-                    }
+                    return process;
                 }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
+                Thread.Sleep(100);
             }
             throw new InvalidOperationException(string.Format("{0} {1} did not listen on {2}", fileName, arguments, port));
+        }
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port))
+                {
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
         }
     }
 
