@@ -75,10 +75,7 @@ namespace BELTELIO.Tests
         [Fact]
         public void Start_CreatesAndMigratesTheDatabase()
         {
-            foreach (var suffix in new[] { "", "-wal", "-shm" })
-            {
-                File.Delete(TestDatabase.FilePath + suffix);
-            }
+            TestDatabase.Delete();
             var info = new System.Diagnostics.ProcessStartInfo("mono", "BELTELIO.UI.exe") { WorkingDirectory = Servers.InBin(""), UseShellExecute = false };
             using (var manager = System.Diagnostics.Process.Start(info))
             {

@@ -23,12 +23,17 @@ namespace BELTELIO.Tests
         public static void Reset()
         {
             AppDomain.CurrentDomain.SetData("DataDirectory", AssemblyInfoHelper.CommonDataPath);
+            Delete();
+            DbManager.CreateDatabase(ConnectionName);
+            DbManager.MigrateUp(ConnectionName);
+        }
+
+        public static void Delete()
+        {
             foreach (var suffix in new[] { "", "-wal", "-shm" })
             {
                 File.Delete(FilePath + suffix);
             }
-            DbManager.CreateDatabase(ConnectionName);
-            DbManager.MigrateUp(ConnectionName);
         }
     }
 }
