@@ -1,5 +1,5 @@
 // Stand-in for DevExpress DXErrorProvider, written for this project on plain WinForms (an ErrorProvider);
-// holds only the members the manager uses. An editor's error is cleared as soon as its value changes.
+// holds only the members the manager uses. An error stays until it is set again or all are cleared.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -28,10 +28,13 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public void SetError(Control control, string errorText)
         {
-            var edit = control as BaseEdit;
-            if (edit != null && !errors.ContainsKey(control)) edit.EditValueChanged += (s, e) => SetError(control, "");
             errors[control] = errorText ?? "";
             provider.SetError(control, errorText ?? "");
+        }
+
+        public void ClearErrors()
+        {
+            foreach (var control in errors.Keys.ToList()) SetError(control, "");
         }
 
         public void BeginInit() { }

@@ -148,7 +148,6 @@ namespace BELTELIO.Tests
             Assert.Equal(0, FormDriver.Get<GridView>(list, "grvMain").RowCount);
 
             Type(maintenance, "txtDescription", "  New  ");
-            Assert.False(errors.HasErrors);
             Click(maintenance, "iSave");
 
             Assert.True(maintenance.IsDisposed);
@@ -170,6 +169,13 @@ namespace BELTELIO.Tests
 
             Type(maintenance, "txtDatabaseName", "otherdb");
             Type(maintenance, "chkInactive", true);
+            // Yes with a required field empty: nothing is saved and the form stays open with the edits.
+            Type(maintenance, "txtDescription", "");
+            FormDriver.AnswerMessageBox("Yes", maintenance.Close);
+            Assert.False(maintenance.IsDisposed);
+            Assert.Equal(Servers.DatabaseName, GetAccount("Edited").DatabaseName);
+
+            Type(maintenance, "txtDescription", "Edited");
             var question = FormDriver.AnswerMessageBox("Yes", maintenance.Close);
 
             Assert.Equal("Close", question);
@@ -226,6 +232,9 @@ namespace BELTELIO.Tests
             var maintenance = new AccountMaintenance(account.AccountPK);
             maintenance.Show();
             FormDriver.Pump();
+            // Without beltelio.service.exe in the current folder the error is shown.
+            Environment.CurrentDirectory = _servers.Root;
+            Assert.Equal("Run Now", FormDriver.AnswerMessageBox("OK", () => Click(maintenance, "iRun")));
             Environment.CurrentDirectory = Servers.InBin("");
 
             Click(maintenance, "iRun");
@@ -251,6 +260,8 @@ namespace BELTELIO.Tests
             }
             var before = new FileInfo(TestDatabase.FilePath).Length;
             var list = ShowAccountList();
+            Environment.CurrentDirectory = _servers.Root;
+            Assert.Equal("Maintenance", FormDriver.AnswerMessageBox("OK", () => Click(list, "iMaintenance")));
             Environment.CurrentDirectory = Servers.InBin("");
 
             Click(list, "iMaintenance");

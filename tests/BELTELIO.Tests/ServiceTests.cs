@@ -37,7 +37,10 @@ namespace BELTELIO.Tests
         [Fact]
         public void ConsoleRun_DownloadsTheBackupPurgesOldFilesAndLogsAndMails()
         {
-            var account = _servers.SaveAccount(_servers.NewAccount("Valid"));
+            // A database name with capitals: the local backups are named in lower case.
+            var account = _servers.NewAccount("Valid");
+            account.DatabaseName = "TestDB";
+            _servers.SaveAccount(account);
             var oldBackup = Path.Combine(_servers.LocalFolder, "testdb_201001010000.bak");
             File.WriteAllText(oldBackup, "old");
             File.SetLastWriteTime(oldBackup, DateTime.Now.AddDays(-40));
@@ -56,7 +59,7 @@ namespace BELTELIO.Tests
             Assert.Contains("SuccessAudit", output);
             var downloaded = Directory.GetFiles(_servers.LocalFolder).Single();
             Assert.Matches(@"testdb_\d{12}\.bak$", downloaded);
-            Assert.Equal(new FileInfo(Path.Combine(_servers.ApiFolder, "testdb_backup.bak")).Length, new FileInfo(downloaded).Length);
+            Assert.Equal(new FileInfo(Path.Combine(_servers.ApiFolder, "TestDB_backup.bak")).Length, new FileInfo(downloaded).Length);
             var logs = GetLogs(account.AccountPK);
             Assert.DoesNotContain(logs, l => l.Results == "old run");
             var success = logs.Single(l => l.LogType == (short)LogType.Success);
@@ -134,6 +137,20 @@ namespace BELTELIO.Tests
         }
 
         [Fact]
+        public void Account_StoppedThenStartedAgain_RunsOnANewThread()
+        {
+            var saved = _servers.SaveAccount(_servers.NewAccount("Restarted"));
+            var account = new BELTELIOAccount(saved.AccountPK, false) { AccountDescription = "Restarted" };
+
+            account.Start();
+            account.Stop();
+            account.Start();
+            account.Stop();
+
+            Assert.Equal(new[] { "Starting Restarted...Success!", "Stopping Restarted...Success!", "Starting Restarted...Success!", "Stopping Restarted...Success!" }, GetLogs(saved.AccountPK).Reverse().Select(l => l.Results));
+        }
+
+        [Fact]
         public void Maintenance_CompactsTheDatabaseAndKeepsTheData()
         {
             _servers.SaveAccount(_servers.NewAccount("Kept"));
@@ -189,13 +206,14 @@ namespace BELTELIO.Tests
                 }
                 signal("-USR1", "Pausing Scheduled...Success!");
                 signal("-USR2", "Continuing Scheduled...Success!");
+                // The run before the pause counts: no second run follows the Continue.
+                Thread.Sleep(3000);
                 signal("-TERM", "Stopping Scheduled...Success!");
                 Assert.True(service.WaitForExit(30000), "the service did not stop");
             }
 
             var logged = results();
-            Assert.Equal(new[] { "Validating Scheduled...Success!", "Starting Scheduled...Success!", "Processing Scheduled...", "Pausing Scheduled...Success!", "Continuing Scheduled...Success!" }, logged.Take(5));
-            Assert.Equal("Stopping Scheduled...Success!", logged.Last());
+            Assert.Equal(new[] { "Validating Scheduled...Success!", "Starting Scheduled...Success!", "Processing Scheduled...", "Pausing Scheduled...Success!", "Continuing Scheduled...Success!", "Stopping Scheduled...Success!" }, logged);
             Assert.Single(Directory.GetFiles(_servers.LocalFolder));
         }
     }

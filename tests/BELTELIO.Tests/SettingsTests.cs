@@ -75,6 +75,11 @@ namespace BELTELIO.Tests
             }
             Assert.Equal(new[] { "Getting Backup Type... Passed", "Testing API Key... Passed", "Getting Usage... Passed" }, Test(TestButtons[1]).Skip(1).Take(3));
             Assert.Contains("Subject: BELTELIO Service SMTP Settings Test", _servers.Mails);
+
+            // A folder whose name is escaped in the URI.
+            Directory.CreateDirectory(Path.Combine(_servers.ApiFolder, "my backups"));
+            Type("txtFtpFolder", Servers.FtpFolder + "my backups/");
+            Assert.Equal("Passed", Test(TestButtons[2]).Last());
         }
 
         [Fact]

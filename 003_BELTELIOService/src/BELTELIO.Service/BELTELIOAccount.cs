@@ -125,6 +125,7 @@ namespace BELTELIO.Service
                 _eventLogger.LogMessage(String.Format("Total Process: {0} Seconds", DateTime.Now.Subtract(tpStart).TotalSeconds));
                 _eventLogger.LogEvent(_eventLogger.GetMessageFromQueue(), EventLogEntryType.SuccessAudit);
                 rv = true;
+                ScheduleLastRunSuccess = DateTime.Now;
             }
             catch (Exception ex)
             {
@@ -201,6 +202,7 @@ namespace BELTELIO.Service
             {
                 _thread.Abort();
                 _thread.Join();
+                _thread = null;
             }
             _eventLogger.LogEvent(String.Format("{0}Success!", t1), EventLogEntryType.Information);
         }
@@ -585,7 +587,7 @@ namespace BELTELIO.Service
 
             var plocal = new ProcessLocal();
 
-            var searchPattern = String.Format("{0}_*.bak", DatabaseName);
+            var searchPattern = String.Format("{0}_*.bak", DatabaseName.ToLower());
 
             var purgeOldFiles = plocal.PurgeOldFiles(BackupFolder, searchPattern, PurgeBackupAfterDays);
 

@@ -21,7 +21,8 @@ namespace BELTELIO.Service
         {
             ProcessBegin();
 
-            using (var api = new CustomerApiSoapClient("CustomerApiSoap"))
+            var api = new CustomerApiSoapClient("CustomerApiSoap");
+            try
             {
                 if (!api.VerifyKey(ApiKey))
                 {
@@ -53,6 +54,10 @@ namespace BELTELIO.Service
                 }
 
                 api.Close();
+            }
+            finally
+            {
+                api.Abort();
             }
 
             ProcessEnd();

@@ -196,7 +196,15 @@ namespace BELTELIO.UI
             startInfo.UseShellExecute = true;
             startInfo.Verb = "runas";
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
-            Process.Start(startInfo);
+            try
+            {
+                Process.Start(startInfo);
+            }
+            catch (Win32Exception ex)
+            {
+                string error = string.Format("Error: {0}.", ex.Message);
+                MessageBox.Show(this, error, "Install Service", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             InitializeGrid();
         }
@@ -218,7 +226,15 @@ namespace BELTELIO.UI
             startInfo.UseShellExecute = true;
             startInfo.Verb = "runas";
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
-            Process.Start(startInfo);
+            try
+            {
+                Process.Start(startInfo);
+            }
+            catch (Win32Exception ex)
+            {
+                string error = string.Format("Error: {0}.", ex.Message);
+                MessageBox.Show(this, error, "Maintenance", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             InitializeGrid();
         }
@@ -246,7 +262,15 @@ namespace BELTELIO.UI
             startInfo.UseShellExecute = true;
             startInfo.Verb = "runas";
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
-            Process.Start(startInfo);
+            try
+            {
+                Process.Start(startInfo);
+            }
+            catch (Win32Exception ex)
+            {
+                string error = string.Format("Error: {0}.", ex.Message);
+                MessageBox.Show(this, error, "Restart Service", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             InitializeGrid();
         }
@@ -261,7 +285,15 @@ namespace BELTELIO.UI
             startInfo.UseShellExecute = true;
             startInfo.Verb = "runas";
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
-            Process.Start(startInfo);
+            try
+            {
+                Process.Start(startInfo);
+            }
+            catch (Win32Exception ex)
+            {
+                string error = string.Format("Error: {0}.", ex.Message);
+                MessageBox.Show(this, error, "Start Service", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             InitializeGrid();
         }
@@ -276,7 +308,15 @@ namespace BELTELIO.UI
             startInfo.UseShellExecute = true;
             startInfo.Verb = "runas";
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
-            Process.Start(startInfo);
+            try
+            {
+                Process.Start(startInfo);
+            }
+            catch (Win32Exception ex)
+            {
+                string error = string.Format("Error: {0}.", ex.Message);
+                MessageBox.Show(this, error, "Stop Service", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             InitializeGrid();
         }
@@ -291,7 +331,15 @@ namespace BELTELIO.UI
             startInfo.UseShellExecute = true;
             startInfo.Verb = "runas";
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
-            Process.Start(startInfo);
+            try
+            {
+                Process.Start(startInfo);
+            }
+            catch (Win32Exception ex)
+            {
+                string error = string.Format("Error: {0}.", ex.Message);
+                MessageBox.Show(this, error, "Uninstall Service", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             InitializeGrid();
         }

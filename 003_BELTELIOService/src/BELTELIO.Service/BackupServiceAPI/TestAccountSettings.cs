@@ -36,7 +36,8 @@ namespace BELTELIO.Service
                     return;
                 }
 
-                using (CustomerApiSoapClient CurrentWsClient = new CustomerApiSoapClient("CustomerApiSoap"))
+                CustomerApiSoapClient CurrentWsClient = new CustomerApiSoapClient("CustomerApiSoap");
+                try
                 {
                     if (CurrentWsClient.VerifyKey(CurrentAccount.ApiKey))
                     {
@@ -47,6 +48,10 @@ namespace BELTELIO.Service
                         throw new Exception("CustomerApiSoapClient.VerifyKey() Failed");
                     }
                     CurrentWsClient.Close();
+                }
+                finally
+                {
+                    CurrentWsClient.Abort();
                 }
 
                 ////////////////////////////////////////////////////////////////////////////////////

@@ -190,6 +190,7 @@ namespace BELTELIO.UI.Forms
                         break;
                     case DialogResult.Yes:
                         this.SaveAndClose();
+                        e.Cancel = this.IsModified;
                         break;
                     case DialogResult.Cancel:
                         e.Cancel = true;
@@ -228,6 +229,8 @@ namespace BELTELIO.UI.Forms
 
         private bool HasErrors()
         {
+            this.dxErrorProvider.ClearErrors();
+
             if (string.IsNullOrWhiteSpace(this._Account.Description))
             {
                 this.dxErrorProvider.SetError(this.txtDescription, string.Format("The {0} field is required.", lblDescription.Text));
@@ -400,7 +403,15 @@ namespace BELTELIO.UI.Forms
                 WindowStyle = ProcessWindowStyle.Normal,
             };
 
-            Process.Start(_ProcessStartInfo);
+            try
+            {
+                Process.Start(_ProcessStartInfo);
+            }
+            catch (Win32Exception ex)
+            {
+                string _Message = string.Format("Error: {0}.", ex.Message);
+                MessageBox.Show(this, _Message, "Run Now", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void SaveAndClose()

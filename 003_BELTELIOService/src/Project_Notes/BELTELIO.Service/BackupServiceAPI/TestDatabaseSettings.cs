@@ -63,7 +63,8 @@ namespace BELTELIO.Service
                     return;
                 }
 
-                using (CustomerApiSoapClient CurrentWsClient = new CustomerApiSoapClient("CustomerApiSoap"))
+                CustomerApiSoapClient CurrentWsClient = new CustomerApiSoapClient("CustomerApiSoap");
+                try
                 {
                     if (CurrentWsClient.VerifyKey(CurrentAccount.ApiKey))
                     {
@@ -110,6 +111,10 @@ namespace BELTELIO.Service
 
                     ReportProgress(GetPercentProgress(3), new UserState("Passed", true));
                     CurrentWsClient.Close();
+                }
+                finally
+                {
+                    CurrentWsClient.Abort();
                 }
                 ////////////////////////////////////////////////////////////////////////////////////
                 TestPassed();

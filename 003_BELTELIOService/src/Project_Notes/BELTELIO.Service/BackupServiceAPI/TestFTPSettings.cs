@@ -101,7 +101,7 @@ namespace BELTELIO.Service
 
                                     while (!String.IsNullOrEmpty(currentLine))
                                     {
-                                        if (folder.Replace("/", "").Equals(currentLine, StringComparison.OrdinalIgnoreCase))
+                                        if (Uri.UnescapeDataString(folder.Replace("/", "")).Equals(currentLine, StringComparison.OrdinalIgnoreCase))
                                         {
                                             foulderExist = true;
                                             break;
