@@ -1,4 +1,4 @@
-// Data types named by the DiscountASP.NET customer API contract (DiscountASP.cs) and its
+// Data types named by the DiscountASP.NET customer API contract (CustomerApiSoap.cs) and its
 // client (CustomerApiSoapClient) that the service reference never shipped.
 //
 // They are written by hand from the names used in the contract: the service itself only
