@@ -13,7 +13,7 @@ namespace BELTELIO.Service
     public class BELTELIOAccount
     {
         private const short ExecuteDelay = 30;
-        private const int SQBDaysInSeconds = 86400;
+        private const int OneDayInSeconds = 86400;
         private readonly EventLogger _eventLogger;
         private Thread _thread;
 
@@ -93,13 +93,13 @@ namespace BELTELIO.Service
         /// </summary>
         public void Continue()
         {
-            var t1 = String.Format("Continuing {0}...", GetAccountDescription());
+            var message = String.Format("Continuing {0}...", GetAccountDescription());
             if (null == _thread)
             {
                 _thread = new Thread(ExecuteThread);
             }
             _thread.Start();
-            _eventLogger.LogEvent(String.Format("{0}Success!", t1), EventLogEntryType.Information);
+            _eventLogger.LogEvent(String.Format("{0}Success!", message), EventLogEntryType.Information);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace BELTELIO.Service
         {
             _eventLogger.LogMessage(String.Format("Processing {0}...", GetAccountDescription()), true);
 
-            var tpStart = DateTime.Now;
+            var processStarted = DateTime.Now;
             var rv = false;
 
             try
@@ -122,7 +122,7 @@ namespace BELTELIO.Service
                 PurgeOldBackups();
                 PurgeOldLogs();
 
-                _eventLogger.LogMessage(String.Format("Total Process: {0} Seconds", DateTime.Now.Subtract(tpStart).TotalSeconds));
+                _eventLogger.LogMessage(String.Format("Total Process: {0} Seconds", DateTime.Now.Subtract(processStarted).TotalSeconds));
                 _eventLogger.LogEvent(_eventLogger.GetMessageFromQueue(), EventLogEntryType.SuccessAudit);
                 rv = true;
                 ScheduleLastRunSuccess = DateTime.Now;
@@ -148,14 +148,14 @@ namespace BELTELIO.Service
         /// </summary>
         public void Pause()
         {
-            var t1 = String.Format("Pausing {0}...", GetAccountDescription());
+            var message = String.Format("Pausing {0}...", GetAccountDescription());
             if (null != _thread)
             {
                 _thread.Abort();
                 _thread.Join();
                 _thread = null;
             }
-            _eventLogger.LogEvent(String.Format("{0}Success!", t1), EventLogEntryType.Information);
+            _eventLogger.LogEvent(String.Format("{0}Success!", message), EventLogEntryType.Information);
         }
 
         /// <summary>
@@ -163,13 +163,13 @@ namespace BELTELIO.Service
         /// </summary>
         public void Shutdown()
         {
-            var t1 = String.Format("Shutting Down {0}...", GetAccountDescription());
+            var message = String.Format("Shutting Down {0}...", GetAccountDescription());
             if (null != _thread)
             {
                 _thread.Abort();
                 _thread.Join();
             }
-            _eventLogger.LogEvent(String.Format("{0}Success!", t1), EventLogEntryType.Information);
+            _eventLogger.LogEvent(String.Format("{0}Success!", message), EventLogEntryType.Information);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace BELTELIO.Service
         /// </summary>
         public void Start()
         {
-            var t1 = String.Format("Starting {0}...", GetAccountDescription());
+            var message = String.Format("Starting {0}...", GetAccountDescription());
 
             if (ConsoleMode == false)
             {
@@ -189,7 +189,7 @@ namespace BELTELIO.Service
                 _thread = new Thread(ExecuteThread);
             }
             _thread.Start();
-            _eventLogger.LogEvent(String.Format("{0}Success!", t1), EventLogEntryType.Information);
+            _eventLogger.LogEvent(String.Format("{0}Success!", message), EventLogEntryType.Information);
         }
 
         /// <summary>
@@ -197,14 +197,14 @@ namespace BELTELIO.Service
         /// </summary>
         public void Stop()
         {
-            var t1 = String.Format("Stopping {0}...", GetAccountDescription());
+            var message = String.Format("Stopping {0}...", GetAccountDescription());
             if (null != _thread)
             {
                 _thread.Abort();
                 _thread.Join();
                 _thread = null;
             }
-            _eventLogger.LogEvent(String.Format("{0}Success!", t1), EventLogEntryType.Information);
+            _eventLogger.LogEvent(String.Format("{0}Success!", message), EventLogEntryType.Information);
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace BELTELIO.Service
         /// <returns></returns>
         public bool ValidateAccountSetting()
         {
-            var t1 = String.Format("Validating {0}...", GetAccountDescription());
+            var message = String.Format("Validating {0}...", GetAccountDescription());
             var errors = new StringBuilder();
 
             if (String.IsNullOrWhiteSpace(AccountDescription))
@@ -278,13 +278,13 @@ namespace BELTELIO.Service
 
             if (errors.Length == 0)
             {
-                _eventLogger.LogEvent(String.Format("{0}Success!", t1), EventLogEntryType.Information);
+                _eventLogger.LogEvent(String.Format("{0}Success!", message), EventLogEntryType.Information);
                 return true;
             }
 
-            t1 += "Error!";
-            t1 = t1 + Environment.NewLine + String.Format("Invalid Settings: {0}.", errors.ToString().Substring(2));
-            _eventLogger.LogEvent(t1, EventLogEntryType.Error);
+            message += "Error!";
+            message = message + Environment.NewLine + String.Format("Invalid Settings: {0}.", errors.ToString().Substring(2));
+            _eventLogger.LogEvent(message, EventLogEntryType.Error);
             return false;
         }
 
@@ -374,7 +374,7 @@ namespace BELTELIO.Service
         {
             try
             {
-                var secondsBeforeNextExecute = 0;
+                var millisecondsBeforeNextExecute = 0;
 
                 while (true)
                 {
@@ -389,19 +389,19 @@ namespace BELTELIO.Service
                         {
                             if (Execute() || RetryAfterMinutes == 0)
                             {
-                                secondsBeforeNextExecute = (GetSecondsUntilNextScheduledRun() * 1000) + 1;
+                                millisecondsBeforeNextExecute = (GetSecondsUntilNextScheduledRun() * 1000) + 1;
                             }
                             else
                             {
-                                secondsBeforeNextExecute = GetSecondsUntilRetry() * 1000;
+                                millisecondsBeforeNextExecute = GetSecondsUntilRetry() * 1000;
                             }
                         }
                         else
                         {
-                            secondsBeforeNextExecute = (GetSecondsUntilNextScheduledRun() * 1000) + 1;
+                            millisecondsBeforeNextExecute = (GetSecondsUntilNextScheduledRun() * 1000) + 1;
                         }
 
-                        Thread.Sleep(secondsBeforeNextExecute);
+                        Thread.Sleep(millisecondsBeforeNextExecute);
                     }
                 }
             }
@@ -463,15 +463,15 @@ namespace BELTELIO.Service
         /// <returns></returns>
         private DateTime GetCurrentRun()
         {
-            var currentRun = DateTime.Now;
+            var now = DateTime.Now;
 
-            var tp1 = new DateTime(currentRun.Year, currentRun.Month, currentRun.Day, ScheduleStartRunAt.Hour, ScheduleStartRunAt.Minute, ScheduleStartRunAt.Second);
-            while (tp1.AddHours(ScheduleRunEveryHours) <= currentRun)
+            var currentRun = new DateTime(now.Year, now.Month, now.Day, ScheduleStartRunAt.Hour, ScheduleStartRunAt.Minute, ScheduleStartRunAt.Second);
+            while (currentRun.AddHours(ScheduleRunEveryHours) <= now)
             {
-                tp1 = tp1.AddHours(ScheduleRunEveryHours);
+                currentRun = currentRun.AddHours(ScheduleRunEveryHours);
             }
 
-            return tp1;
+            return currentRun;
         }
 
         /// <summary>
@@ -548,14 +548,14 @@ namespace BELTELIO.Service
         /// <returns></returns>
         private int GetSecondsUntilNextScheduledRun()
         {
-            var span1 = GetNextScheduledRun() - DateTime.Now;
+            var span = GetNextScheduledRun() - DateTime.Now;
 
-            if (span1.TotalSeconds > SQBDaysInSeconds)
+            if (span.TotalSeconds > OneDayInSeconds)
             {
-                return SQBDaysInSeconds;
+                return OneDayInSeconds;
             }
 
-            return Convert.ToInt32(span1.TotalSeconds);
+            return Convert.ToInt32(span.TotalSeconds);
         }
 
         /// <summary>
@@ -564,14 +564,14 @@ namespace BELTELIO.Service
         /// <returns></returns>
         private int GetSecondsUntilRetry()
         {
-            var span1 = new TimeSpan(0, RetryAfterMinutes, 0);
+            var span = new TimeSpan(0, RetryAfterMinutes, 0);
 
-            if (span1.TotalSeconds > SQBDaysInSeconds)
+            if (span.TotalSeconds > OneDayInSeconds)
             {
-                return SQBDaysInSeconds;
+                return OneDayInSeconds;
             }
 
-            return Convert.ToInt32(span1.TotalSeconds);
+            return Convert.ToInt32(span.TotalSeconds);
         }
 
         /// <summary>

@@ -6,8 +6,8 @@ namespace BELTELIO.Service
 {
     public class BELTELIOAccounts : Collection<BELTELIOAccount>
     {
-        private const short ErrorLogType = 1;
-        private const short SuccessLogType = 8;
+        private const short ErrorLogType = (short)BELTELIO.Data.Models.LogType.Error;
+        private const short SuccessLogType = (short)BELTELIO.Data.Models.LogType.Success;
 
         public bool ConsoleMode { get; protected set; }
 
@@ -42,9 +42,9 @@ namespace BELTELIO.Service
         /// </summary>
         public void Continue()
         {
-            foreach (var t1 in this)
+            foreach (var account in this)
             {
-                t1.Continue();
+                account.Continue();
             }
         }
 
@@ -53,9 +53,9 @@ namespace BELTELIO.Service
         /// </summary>
         public void Execute()
         {
-            foreach (var t1 in this)
+            foreach (var account in this)
             {
-                t1.Execute();
+                account.Execute();
             }
         }
 
@@ -64,9 +64,9 @@ namespace BELTELIO.Service
         /// </summary>
         public void Pause()
         {
-            foreach (var t1 in this)
+            foreach (var account in this)
             {
-                t1.Pause();
+                account.Pause();
             }
         }
 
@@ -75,9 +75,9 @@ namespace BELTELIO.Service
         /// </summary>
         public void Shutdown()
         {
-            foreach (var t1 in this)
+            foreach (var account in this)
             {
-                t1.Shutdown();
+                account.Shutdown();
             }
         }
 
@@ -86,9 +86,9 @@ namespace BELTELIO.Service
         /// </summary>
         public void Start()
         {
-            foreach (var t1 in this)
+            foreach (var account in this)
             {
-                t1.Start();
+                account.Start();
             }
         }
 
@@ -97,9 +97,9 @@ namespace BELTELIO.Service
         /// </summary>
         public void Stop()
         {
-            foreach (var t1 in this)
+            foreach (var account in this)
             {
-                t1.Stop();
+                account.Stop();
             }
         }
 
@@ -130,40 +130,40 @@ namespace BELTELIO.Service
                     qry = accountBusinessObject.GetActiveAccounts();
                 }
 
-                foreach (var a1 in qry)
+                foreach (var account in qry)
                 {
-                    var dsba = new BELTELIOAccount(a1.AccountPK, this.ConsoleMode)
+                    var beltelioAccount = new BELTELIOAccount(account.AccountPK, this.ConsoleMode)
                                {
-                                   AccountDescription = a1.Description,
-                                   ApiKey = a1.ApiKey,
-                                   BackupFolder = a1.LocalFolder,
-                                   DatabaseName = a1.DatabaseName,
-                                   DatabaseType = a1.BackupType.ApiOperation,
-                                   FtpEnableSsl = a1.EnableSsl,
-                                   FtpFolder = a1.FtpFolder,
-                                   FtpPassword = a1.FtpPassword,
-                                   FtpUserName = a1.FtpUserName,
-                                   NotificationEmailBcc = a1.EmailBcc,
-                                   NotificationEmailCc = a1.EmailCc,
-                                   NotificationEmailFrom = a1.EmailFrom,
-                                   NotificationEmailSubject = a1.EmailSubject,
-                                   NotificationEmailTo = a1.EmailTo,
-                                   PurgeBackupAfterDays = a1.PurgeLocalAfterDays,
-                                   PurgeLogAfterDays = a1.PurgeLogAfterDays,
-                                   ScheduleLastRunError = (a1.Logs.Where(x => x.LogType == ErrorLogType).Count() > 0 ? a1.Logs.Where(x => x.LogType == ErrorLogType).LastOrDefault().AddedOn : null),
-                                   ScheduleLastRunSuccess = (a1.Logs.Where(x => x.LogType == SuccessLogType).Count() > 0 ? a1.Logs.Where(x => x.LogType == SuccessLogType).LastOrDefault().AddedOn : null),
-                                   ScheduleRunEveryHours = a1.RunEveryHours,
-                                   ScheduleStartRunAt = a1.StartRunAt,
-                                   SmtpServer = a1.SmtpServer,
-                                   SmtpPassword = a1.SmtpPassword,
-                                   SmtpPort = a1.SmtpPort,
-                                   SmtpUserName = a1.SmtpUserName,
-                                   SmtpEnableSsl = a1.SmtpEnableSsl,
+                                   AccountDescription = account.Description,
+                                   ApiKey = account.ApiKey,
+                                   BackupFolder = account.LocalFolder,
+                                   DatabaseName = account.DatabaseName,
+                                   DatabaseType = account.BackupType.ApiOperation,
+                                   FtpEnableSsl = account.EnableSsl,
+                                   FtpFolder = account.FtpFolder,
+                                   FtpPassword = account.FtpPassword,
+                                   FtpUserName = account.FtpUserName,
+                                   NotificationEmailBcc = account.EmailBcc,
+                                   NotificationEmailCc = account.EmailCc,
+                                   NotificationEmailFrom = account.EmailFrom,
+                                   NotificationEmailSubject = account.EmailSubject,
+                                   NotificationEmailTo = account.EmailTo,
+                                   PurgeBackupAfterDays = account.PurgeLocalAfterDays,
+                                   PurgeLogAfterDays = account.PurgeLogAfterDays,
+                                   ScheduleLastRunError = (account.Logs.Where(x => x.LogType == ErrorLogType).Count() > 0 ? account.Logs.Where(x => x.LogType == ErrorLogType).LastOrDefault().AddedOn : null),
+                                   ScheduleLastRunSuccess = (account.Logs.Where(x => x.LogType == SuccessLogType).Count() > 0 ? account.Logs.Where(x => x.LogType == SuccessLogType).LastOrDefault().AddedOn : null),
+                                   ScheduleRunEveryHours = account.RunEveryHours,
+                                   ScheduleStartRunAt = account.StartRunAt,
+                                   SmtpServer = account.SmtpServer,
+                                   SmtpPassword = account.SmtpPassword,
+                                   SmtpPort = account.SmtpPort,
+                                   SmtpUserName = account.SmtpUserName,
+                                   SmtpEnableSsl = account.SmtpEnableSsl,
                                };
 
-                    if (dsba.ValidateAccountSetting())
+                    if (beltelioAccount.ValidateAccountSetting())
                     {
-                        this.Add(dsba);
+                        this.Add(beltelioAccount);
                     }
                 }
             }

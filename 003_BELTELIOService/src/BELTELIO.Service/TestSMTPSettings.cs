@@ -45,20 +45,16 @@ namespace BELTELIO.Service
                 }
 
 
-                SmtpClient client = new SmtpClient
+                using (SmtpClient client = new SmtpClient
                 {
                     Host = account.SmtpServer,
                     Port = account.SmtpPort,
                     EnableSsl = account.SmtpEnableSsl
-                };
-
-                using (client)
+                })
                 {
                     client.Credentials = new NetworkCredential(account.SmtpUserName, account.SmtpPassword);
 
-                    MailMessage message = new MailMessage();
-
-                    using (message)
+                    using (MailMessage message = new MailMessage())
                     {
                         message.From = new MailAddress(account.EmailFrom);
                         message.To.Add(emailTo);

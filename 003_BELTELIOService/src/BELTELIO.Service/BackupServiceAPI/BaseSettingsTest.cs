@@ -81,11 +81,11 @@ namespace BELTELIO.Service
             base.ReportProgress(percentProgress, userState);
         }
 
-        public void TestFailed(String trSummary)
+        public void TestFailed(String summary)
         {
             ReportProgress(PercentageCompleted, new UserState("Failed", true));
             TestResult.Status = TestStatus.Failed;
-            TestResult.Summary = trSummary;
+            TestResult.Summary = summary;
         }
 
         public void TestPassed()

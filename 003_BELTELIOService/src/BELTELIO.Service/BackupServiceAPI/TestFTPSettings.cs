@@ -33,10 +33,8 @@ namespace BELTELIO.Service
                 ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(OnValidateCertificate);
                 ServicePointManager.Expect100Continue = true;
 
-                Uri myUri = new Uri(CurrentAccount.FtpFolder);
-                String ftpLocation = String.Format("{0}://{1}", myUri.Scheme, myUri.Authority);
-
-                String ftpFullPath = ftpLocation;
+                Uri folderUri = new Uri(CurrentAccount.FtpFolder);
+                String ftpFullPath = String.Format("{0}://{1}", folderUri.Scheme, folderUri.Authority);
 
                 ////////////////////////////////////////////////////////////////////////////////////
                 // Test our FTP connection
@@ -78,9 +76,9 @@ namespace BELTELIO.Service
 
                 try
                 {
-                    foreach (String folder in myUri.Segments)
+                    foreach (String folder in folderUri.Segments)
                     {
-                        bool foulderExist = false;
+                        bool folderExists = false;
                         if (folder.Equals("/", StringComparison.OrdinalIgnoreCase))
                         {
                             ftpFullPath += folder;
@@ -103,13 +101,13 @@ namespace BELTELIO.Service
                                     {
                                         if (Uri.UnescapeDataString(folder.Replace("/", "")).Equals(currentLine, StringComparison.OrdinalIgnoreCase))
                                         {
-                                            foulderExist = true;
+                                            folderExists = true;
                                             break;
                                         }
                                         currentLine = CurrentStreamReader.ReadLine();
                                     }
 
-                                    if (!foulderExist)
+                                    if (!folderExists)
                                         throw new Exception(String.Format("Folder Does Not Exist: {0}", ftpFullPath));
                                 }
                             }
