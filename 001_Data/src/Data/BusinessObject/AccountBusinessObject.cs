@@ -44,7 +44,7 @@ namespace BELTELIO.Data.BusinessObjects
 
         public static IEnumerable<AccountStatusModel> GetAccountStatusList(IEnumerable<Account> ieAccounts)
         {
-            var qWhereCriteria = ieAccounts.ToList()
+            var result = ieAccounts.ToList()
                 .Select(a => new AccountStatusModel()
                 {
                     AccountPK = a.AccountPK,
@@ -56,19 +56,19 @@ namespace BELTELIO.Data.BusinessObjects
                     StartRunAt = a.StartRunAt,
                 });
 
-            return qWhereCriteria;
+            return result;
         }
 
         public IEnumerable<Account> GetActiveAccounts()
         {
-            var qWhereCriteria = _db.Accounts.Where(a => a.Inactive != true).OrderBy(a => a.AccountPK);
-            return qWhereCriteria;
+            var result = _db.Accounts.Where(a => a.Inactive != true).OrderBy(a => a.AccountPK);
+            return result;
         }
 
         public IEnumerable<Account> GetAllAccounts()
         {
-            var qWhereCriteria = _db.Accounts.OrderBy(a => a.AccountPK);
-            return qWhereCriteria;
+            var result = _db.Accounts.OrderBy(a => a.AccountPK);
+            return result;
         }
 
         public static Account NewAccount()

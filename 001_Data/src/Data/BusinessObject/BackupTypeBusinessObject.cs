@@ -16,14 +16,14 @@ namespace BELTELIO.Data.BusinessObjects
 
         public IEnumerable<BackupType> GetActiveBackupTypes()
         {
-            var qWhereCriteria = _db.BackupTypes.Where(bt => bt.Inactive != true).OrderBy(bt => bt.BackupTypePK);
-            return qWhereCriteria;
+            var result = _db.BackupTypes.Where(bt => bt.Inactive != true).OrderBy(bt => bt.BackupTypePK);
+            return result;
         }
 
         public IEnumerable<BackupType> GetAllBackupTypes()
         {
-            var qWhereCriteria = _db.BackupTypes.OrderBy(bt => bt.BackupTypePK);
-            return qWhereCriteria;
+            var result = _db.BackupTypes.OrderBy(bt => bt.BackupTypePK);
+            return result;
         }
 
         public BackupType GetBackupType(int? backupTypePK)

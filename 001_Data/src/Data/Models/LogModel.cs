@@ -24,13 +24,13 @@ namespace BELTELIO.Data.Models
         {
             switch (logType ?? -1)
             {
-                case 1:
+                case (int)LogType.Error:
                     return LogType.Error;
-                case 4:
+                case (int)LogType.Information:
                     return LogType.Information;
-                case 8:
+                case (int)LogType.Success:
                     return LogType.Success;
-                case 16:
+                case (int)LogType.Failure:
                     return LogType.Failure;
             }
 
