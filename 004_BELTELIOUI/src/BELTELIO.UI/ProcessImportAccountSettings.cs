@@ -179,8 +179,7 @@ namespace BELTELIO.UI
             var settings = from xe in document.Descendants("network")
                            orderby xe.Attribute("host").Value
                            select xe;
-            var networkSettings = settings.FirstOrDefault();
-            return networkSettings;
+            return settings.FirstOrDefault();
         }
 
         protected static XElement GetSmtpSettings(string configFileName)
@@ -189,8 +188,7 @@ namespace BELTELIO.UI
             var settings = from xe in document.Descendants("smtp")
                            orderby xe.Attribute("from").Value
                            select xe;
-            var networkSettings = settings.FirstOrDefault();
-            return networkSettings;
+            return settings.FirstOrDefault();
         }
 
         private static XDocument LoadDocument(string fileName)

@@ -16,8 +16,7 @@ namespace BELTELIO.UI
         [STAThread]
         static void Main()
         {
-            var currentDomain = AppDomain.CurrentDomain;
-            currentDomain.UnhandledException += ApplicationErrorHandler;
+            AppDomain.CurrentDomain.UnhandledException += ApplicationErrorHandler;
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -317,9 +317,7 @@ namespace BELTELIO.UI.Forms
         {
             using (BackupTypeBusinessObject _BackupTypeBusinessObject = new BackupTypeBusinessObject())
             {
-                BindingList<BackupType> _BackupTypeList = new BindingList<BackupType>(_BackupTypeBusinessObject.GetAllBackupTypes().ToList());
-
-                this.BackupTypeList = _BackupTypeList;
+                this.BackupTypeList = new BindingList<BackupType>(_BackupTypeBusinessObject.GetAllBackupTypes().ToList());
                 this.cboBackupTypeFK.Properties.DataSource = this.BackupTypeList;
             }
 
