@@ -475,7 +475,7 @@ namespace BELTELIO.Service
         }
 
         /// <summary>
-        /// Gets the name of the error details.
+        /// Gets the details of the error.
         /// </summary>
         /// <param name="ex">The ex.</param>
         /// <returns></returns>
@@ -575,7 +575,7 @@ namespace BELTELIO.Service
         }
 
         /// <summary>
-        /// Purges theold backups.
+        /// Purges the old backups.
         /// </summary>
         private void PurgeOldBackups()
         {
