@@ -132,7 +132,13 @@ namespace BELTELIO.Tests
             {
                 Assert.Null(bo.GetAccount(deleted.AccountPK));
                 Assert.Empty(logs.GetAllLogs(deleted.AccountPK));
-                Assert.Single(logs.GetAllLogs(kept.AccountPK));
+                var keptLog = logs.GetAllLogs(kept.AccountPK).Single();
+
+                // A repeated delete request finds nothing left to delete.
+                bo.DeleteAccount(deleted.AccountPK);
+                logs.DeleteLog(keptLog.LogPK);
+                logs.DeleteLog(keptLog.LogPK);
+                Assert.Empty(logs.GetAllLogs(kept.AccountPK));
             }
         }
 

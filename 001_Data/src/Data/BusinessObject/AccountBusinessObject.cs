@@ -18,6 +18,10 @@ namespace BELTELIO.Data.BusinessObjects
         public void DeleteAccount(int? accountPK)
         {
             Account a = GetAccount(accountPK);
+            if (a == null)
+            {
+                return;
+            }
             foreach (Log l in a.Logs.ToList())
             {
                 _db.Logs.Remove(l);

@@ -17,6 +17,10 @@ namespace BELTELIO.Data.BusinessObjects
         public void DeleteLog(int? logPK)
         {
             Log l = GetLog(logPK);
+            if (l == null)
+            {
+                return;
+            }
             _db.Logs.Remove(l);
             _db.SaveChanges();
         }
