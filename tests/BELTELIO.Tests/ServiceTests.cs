@@ -40,6 +40,10 @@ namespace BELTELIO.Tests
             // A database name with capitals: the local backups are named in lower case.
             var account = _servers.NewAccount("Valid");
             account.DatabaseName = "TestDB";
+            // Every 7 hours from 36 hours ago: the current run started an hour ago.
+            var now = DateTime.Now;
+            account.StartRunAt = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddHours(-36);
+            account.RunEveryHours = 7;
             _servers.SaveAccount(account);
             var oldBackup = Path.Combine(_servers.LocalFolder, "testdb_201001010000.bak");
             File.WriteAllText(oldBackup, "old");
@@ -58,7 +62,7 @@ namespace BELTELIO.Tests
             Assert.Equal(0, exitCode);
             Assert.Contains("SuccessAudit", output);
             var downloaded = Directory.GetFiles(_servers.LocalFolder).Single();
-            Assert.Matches(@"testdb_\d{12}\.bak$", downloaded);
+            Assert.Equal(string.Format("testdb_{0:yyyyMMddHHmm}.bak", account.StartRunAt.AddHours(35)), Path.GetFileName(downloaded));
             Assert.Equal(new FileInfo(Path.Combine(_servers.ApiFolder, "TestDB_backup.bak")).Length, new FileInfo(downloaded).Length);
             var logs = GetLogs(account.AccountPK);
             Assert.DoesNotContain(logs, l => l.Results == "old run");

@@ -1,8 +1,12 @@
 using System;
 using System.IO;
+using System.ComponentModel;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BELTELIO.Data.BusinessObjects;
+using BELTELIO.Data.Models;
+using BELTELIO.Service;
 using BELTELIO.UI;
 using BELTELIO.UI.Forms;
 using DevExpress.XtraEditors;
@@ -104,6 +108,36 @@ namespace BELTELIO.Tests
             var smtp = Test(TestButtons[4]);
             Assert.EndsWith("... Failed", smtp[1]);
             Assert.StartsWith("Failed: ", smtp.Last());
+        }
+
+        [Fact]
+        public void EachSettingsTest_RunAgain_ReportsItsOwnStartTime()
+        {
+            var account = FormDriver.Get<Account>(_maintenance, "_Account");
+            var tests = new BaseSettingsTest[] { new TestAccountSettings(), new TestDatabaseSettings(), new TestFTPSettings(), new TestLocalFolderSettings(), new TestSMTPSettings() };
+            var started = new string[tests.Length];
+            for (var i = 0; i < tests.Length; i++)
+            {
+                var index = i;
+                tests[i].ProgressChanged += (s, e) => started[index] = started[index] ?? e.UserState as string;
+            }
+
+            for (var run = 0; run < 2; run++)
+            {
+                // The second run starts a second later than the first.
+                Thread.Sleep(1100);
+                Array.Clear(started, 0, started.Length);
+                foreach (var test in tests)
+                {
+                    test.RunWorkerAsync(account);
+                    while (test.IsBusy)
+                    {
+                        FormDriver.Pump();
+                    }
+                }
+            }
+
+            Assert.Equal(tests.Select(t => t.TestName + " Started at " + t.TestResult.ProcessStarted.ToLongTimeString()), started);
         }
 
         [Fact]

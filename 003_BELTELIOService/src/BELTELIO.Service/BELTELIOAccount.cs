@@ -465,7 +465,11 @@ namespace BELTELIO.Service
         {
             var now = DateTime.Now;
 
-            var currentRun = new DateTime(now.Year, now.Month, now.Day, ScheduleStartRunAt.Hour, ScheduleStartRunAt.Minute, ScheduleStartRunAt.Second);
+            var currentRun = ScheduleStartRunAt;
+            while (currentRun > now)
+            {
+                currentRun = currentRun.AddHours(ScheduleRunEveryHours * -1);
+            }
             while (currentRun.AddHours(ScheduleRunEveryHours) <= now)
             {
                 currentRun = currentRun.AddHours(ScheduleRunEveryHours);

@@ -152,6 +152,8 @@ namespace BELTELIO.Service
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
 
                 result = response.ContentLength;
+
+                response.Close();
             }
             catch (WebException exception)
             {
@@ -202,6 +204,8 @@ namespace BELTELIO.Service
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
 
                 result = response.LastModified;
+
+                response.Close();
             }
             catch (WebException exception)
             {

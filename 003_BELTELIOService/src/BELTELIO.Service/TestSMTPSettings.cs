@@ -22,9 +22,9 @@ namespace BELTELIO.Service
 
         protected override void OnDoWork(DoWorkEventArgs e)
         {
-            ReportProgress(0, GetTestStarted());
-
             TestResult = new TestResult();
+
+            ReportProgress(0, GetTestStarted());
 
             Account account = (Account)e.Argument;
 

@@ -17,9 +17,9 @@ namespace BELTELIO.Service
 
         protected override void OnDoWork(DoWorkEventArgs e)
         {
-            ReportProgress(0, GetTestStarted());
-
             TestResult = new TestResult();
+
+            ReportProgress(0, GetTestStarted());
 
             // Test the settings passed to us via the event
             Account CurrentAccount = (Account)e.Argument;
