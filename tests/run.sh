@@ -10,7 +10,7 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp)
-mono "$runner" tests/bin/BELTELIO.Tests.dll "$@" 2>&1 | tee "$out"
+mono "$runner" tests/bin/BELTELIO.Tests.dll "$@" </dev/null 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$out" | tail -1)
 read -r total errors failed skipped <<<"$(echo "$summary" | tr -dc '0-9 ' | tr -s ' ')"

@@ -244,6 +244,24 @@ namespace BELTELIO.Tests
         }
 
         [Fact]
+        public void ServiceMenu_ReloadsTheGridWhenTheServiceProgramEnds()
+        {
+            var account = _servers.SaveAccount(_servers.NewAccount("Started"));
+            var list = ShowAccountList();
+            var grid = FormDriver.Get<GridView>(list, "grvMain");
+            var logType = LogType.Success;
+
+            foreach (var item in new[] { "iStart", "iStop", "iRestart", "iUninstall" })
+            {
+                FormDriver.Get<BarItem>(list, item).PerformClick();
+                // What the service logs while the program runs shows once it has ended (under Mono it prints its error).
+                logType = logType == LogType.Success ? LogType.Failure : LogType.Success;
+                DataTests.SaveLog(account.AccountPK, logType, item);
+                Assert.True(WaitFor(() => ((AccountStatusModel)grid.GetRow(0)).LastResult == logType, 30), item);
+            }
+        }
+
+        [Fact]
         public void MaintenanceMenu_CompactsTheDatabase()
         {
             var account = _servers.SaveAccount(_servers.NewAccount("Compacted"));

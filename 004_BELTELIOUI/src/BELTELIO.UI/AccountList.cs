@@ -264,7 +264,10 @@ namespace BELTELIO.UI
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
             try
             {
-                Process.Start(startInfo);
+                Process process = Process.Start(startInfo);
+                process.SynchronizingObject = this;
+                process.Exited += new EventHandler(serviceProcess_Exited);
+                process.EnableRaisingEvents = true;
             }
             catch (Win32Exception ex)
             {
@@ -287,7 +290,10 @@ namespace BELTELIO.UI
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
             try
             {
-                Process.Start(startInfo);
+                Process process = Process.Start(startInfo);
+                process.SynchronizingObject = this;
+                process.Exited += new EventHandler(serviceProcess_Exited);
+                process.EnableRaisingEvents = true;
             }
             catch (Win32Exception ex)
             {
@@ -310,7 +316,10 @@ namespace BELTELIO.UI
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
             try
             {
-                Process.Start(startInfo);
+                Process process = Process.Start(startInfo);
+                process.SynchronizingObject = this;
+                process.Exited += new EventHandler(serviceProcess_Exited);
+                process.EnableRaisingEvents = true;
             }
             catch (Win32Exception ex)
             {
@@ -333,7 +342,10 @@ namespace BELTELIO.UI
             startInfo.WindowStyle = ProcessWindowStyle.Normal;
             try
             {
-                Process.Start(startInfo);
+                Process process = Process.Start(startInfo);
+                process.SynchronizingObject = this;
+                process.Exited += new EventHandler(serviceProcess_Exited);
+                process.EnableRaisingEvents = true;
             }
             catch (Win32Exception ex)
             {
@@ -347,6 +359,12 @@ namespace BELTELIO.UI
         private void logList_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Reload account grid.
+            InitializeGrid();
+        }
+
+        private void serviceProcess_Exited(object sender, EventArgs e)
+        {
+            // Reload account grid once the service program has done its work.
             InitializeGrid();
         }
 
